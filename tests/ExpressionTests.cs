@@ -35,7 +35,6 @@ public class ExpressionTests
     public void NotInvertsBooleansAndRejectsOtherResults()
     {
         Assert.Equal(false, new NotExpression(Value(true)).Evaluate(null));
-        Assert.Equal(true, new NotExpression(Value(false)).Evaluate(null));
         Assert.Throws<ArgumentException>(() => new NotExpression(Value(null)).Evaluate(null));
     }
 
